@@ -3,7 +3,6 @@ using System.Text.Json.Serialization.Metadata;
 using Alnolin.Agenta.Kunde;
 using Alnolin.Agenta.Shared;
 using Alnolin.Agenta.Vertragssuche;
-using Alnolin.Fib4.Shared.Vertrag;
 
 #nullable enable
 namespace Alnolin.Fib4.Shared {
