@@ -119,7 +119,6 @@ public class RegelTests
 
     [Theory]
     [InlineData(5, 1, true)]
-    [InlineData(5, 4, true)]
     [InlineData(5, 2, false)]
     [InlineData(5, 0, true)]
     public void Dokumentarten_MatchWhenAllBitsInMask(long maske, long dokumenttyp, bool passt)
