@@ -29,10 +29,10 @@ namespace Alnolin.Fib4.Shared
 					Mitarbeiter.Add(m);
 				else if (item is BueroDto b)
 					Bueros.Add(b);
-				else if (item is GesellschaftsDto p)
-					Gesellschaften.Add(p);
-				else if (item is Fib4ProduktDto q)
-					Produkte.Add(q);
+				else if (item is GesellschaftsDto g)
+					Gesellschaften.Add(g);
+				else if (item is Fib4ProduktDto p)
+					Produkte.Add(p);
 				else if (item is ImmobilienDto i)
 					Immobilien.Add(i);
 			}
