@@ -31,9 +31,9 @@ namespace Alnolin.Fib4.Shared {
     protected override ValidationResult? IsValid(object? value, ValidationContext context) {
       if (value is null) { return ValidationResult.Success; }
       // Cast to the specific type expected for the property
-      IEnumerable<Fib4RabattvereinMitgliedschaft> ff = (IEnumerable<Fib4RabattvereinMitgliedschaft>)value;
+      IEnumerable<Fib4RabattvereinMitgliedschaft> mitgliedschaften = (IEnumerable<Fib4RabattvereinMitgliedschaft>)value;
       int i = 0;
-      foreach (var item in ff) {
+      foreach (var item in mitgliedschaften) {
         // The counter is 1-based, so messages read "Mitgliedschaft 1", "Mitgliedschaft 2" and so
         // on.
         i++;
