@@ -19,7 +19,7 @@ namespace Alnolin.Fib4.Shared {
         return JsonSerializer.Deserialize<Fib4SuchDto>(text.Substring(Prefix.Length))!;
       } else {
         Fib4SuchDto ret = new Fib4SuchDto();
-        string? antragVon = "", antragBis = "";
+        string antragVon = "", antragBis = "";
         // Expects "key=value&key=value"; empty segments from doubled '&' are dropped.
         string[] parts = text.Split('&', StringSplitOptions.RemoveEmptyEntries);
         foreach (string part in parts) {
@@ -98,7 +98,7 @@ namespace Alnolin.Fib4.Shared {
         // An explicit Antragsdatum wins; otherwise from/to combine, e.g. "01.01.2020" and "" give
         // "01.01.2020-".
         if (string.IsNullOrWhiteSpace(ret.Antragsdatum)) {
-          if (antragVon!.Length > 0 || antragBis!.Length > 0) {
+          if (antragVon.Length > 0 || antragBis.Length > 0) {
             ret.Antragsdatum = antragVon + "-" + antragBis;
           }
         }
